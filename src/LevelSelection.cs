@@ -93,9 +93,9 @@ public class LevelSelection : MonoBehaviour
     void updateLevels()
     {
 
-        if (CompletedLevel < 6)
+        if (CompletedLevel > 0)
         {
-            for (int i = 1; i <= CompletedLevel; i++)
+            for (int i = 1; i <= CompletedLevel && i < levels.Length; i++)
             {
                 levels[i].interactable = true;
             }

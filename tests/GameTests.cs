@@ -120,7 +120,7 @@ public class GameTests
 
         PlayerPrefs.SetInt("LevelCompleted", 6);
         selection.gameObject.SendMessage("Start", null);
-        Assert.Equal(new[] { true, false, false, false, false, false }, selection.levels.Select(level => level.interactable));
+        Assert.Equal(new[] { true, true, true, true, true, true }, selection.levels.Select(level => level.interactable));
 
         PlayerPrefs.SetInt("Rem_ads", 0);
         selection.Level4();
