@@ -5,7 +5,7 @@ namespace ZenFulcrum.Track
     public class oppCarController : MonoBehaviour
     {
        
-        TrackCart track;
+        TrackCart cart;
         float velocity;
         // Start is called before the first frame update
         void Start()
@@ -19,9 +19,9 @@ namespace ZenFulcrum.Track
             {
                
                 GamePlayManager.SpeedValue = 20;
-                track = this.GetComponent<TrackCart>();
-                    track.CurrentTrack.acceleration.targetSpeed = 20;
-                    track.CurrentTrack.acceleration.maxForce = 5;
+                cart = this.GetComponent<TrackCart>();
+                    cart.CurrentTrack.acceleration.targetSpeed = 20;
+                    cart.CurrentTrack.acceleration.maxForce = 5;
             }
         }
     }
